@@ -3,19 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
-/// <summary>
-/// Each state sets the time scale and audio through GameManager.Refresh.
-/// </summary>
-public enum GameState
-{
-    InGame,
-    StopGame,
-    GameOver,
-    InCutsean,
-    SlowGame,
-
-}
-
 public class GameManager : MonoBehaviour
 {
     
