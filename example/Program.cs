@@ -80,7 +80,7 @@ static class Program
         Engine.Click(5, 3);
         Engine.Run(0.1f);
         Show("click again at x 5 while walking: runs");
-        Engine.Run(1);
+        Engine.Run(1.2f);
         Show("stops at the point");
         Engine.Click(8.5f, 0.5f);
         Engine.Run(2);

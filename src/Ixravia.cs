@@ -214,9 +214,7 @@ public class Ixravia : MonoBehaviour
 
         {
 
-            // Multiplying by Time.deltaTime makes the teleport target depend on the current frame
-            // time.
-            Self.transform.position = new Vector3(xpose * Time.deltaTime, ypose * Time.deltaTime, Self.transform.position.z);
+            Self.transform.position = new Vector3(xpose, ypose, Self.transform.position.z);
 
         }
 

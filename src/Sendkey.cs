@@ -96,13 +96,11 @@ public class Sendkey : MonoBehaviour
         Ixravia.Play("Touh");
         yield return new WaitForSeconds(2);
         _GetKey.Key2.SetActive(false);
-        // This object is disabled here, which stops the coroutine, so the lines after it and the
-        // return to InGame do not run.
-        gameObject.SetActive(false);
         faal.SetActive(true);
         girfaal.SetActive(false);
         yield return new WaitForSeconds(1.5f);
         _GameManager.GetState(GameState.InGame);
+        gameObject.SetActive(false);
     }
     /// <summary>
     /// Opening takes 3.5 + 1.5 = 5 scaled seconds before control returns.

@@ -2,7 +2,8 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// Reads the "saveit" int every frame; a missing key counts as 0.
+/// Hides the Continue button (self) while no checkpoint is saved: the "saveit" int, read every
+/// frame, is below 1, and a missing key counts as 0.
 /// </summary>
 public class contin : MonoBehaviour
 {
@@ -16,9 +17,9 @@ public class contin : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // This branch is empty, so the check currently has no effect.
         if (PlayerPrefs.GetInt("saveit") < 1)
         {
+            self.SetActive(false);
         }
     }
 }

@@ -51,5 +51,15 @@ public abstract class Level
         return player;
     }
 
+    protected static Animator Anim(string name) => Make(name).AddComponent<Animator>();
+
+    /// <summary>A trigger zone of 2 x 2 at x holding T.</summary>
+    protected static T Zone<T>(float x = 0, string tag = "Untagged", string name = "Zone") where T : MonoBehaviour, new()
+    {
+        var obj = Make(name, tag, x);
+        Box(obj, 2, 2);
+        return obj.AddComponent<T>();
+    }
+
     protected static float X(Component c) => c.transform.position.x;
 }
