@@ -72,35 +72,25 @@ static class Program
                 $" scene {SceneManager.LoadedScene ?? "-"}");
         }
 
-        Engine.Run(0.1f);
-        Show("start");
-        Engine.Click(4, 3);
-        Engine.Run(0.5f);
-        Show("click on empty ground at x 4: walks");
-        Engine.Click(5, 3);
-        Engine.Run(0.1f);
-        Show("click again at x 5 while walking: runs");
-        Engine.Run(1.2f);
-        Show("stops at the point");
-        Engine.Click(8.5f, 0.5f);
-        Engine.Run(2);
-        Show("click on the book: walks to it");
-        Engine.Click(8.5f, 0.5f);
-        Engine.Run(0.1f);
-        Show("click on the book once there");
-        Engine.Click(8.5f, 0.5f);
-        Engine.Run(0.1f);
-        Show("and again");
-        Engine.Run(2.5f);
-        Show("2 s on: the box hides");
-        Engine.Click(12.3f, 0.5f);
-        Engine.Run(3);
-        Show("click on the key: walks to it");
-        Engine.Click(12.3f, 0.5f);
-        Engine.Run(0.1f);
-        Show("click on the key once there: uses it");
-        Engine.Run(2);
-        Show("2 s on");
+        // A click at (x, y) on screen, if given, then that many seconds of frames, then what came of it.
+        void Play(string step, float seconds, float x = float.NaN, float y = 0.5f)
+        {
+            if (!float.IsNaN(x)) Engine.Click(x, y);
+            Engine.Run(seconds);
+            Show(step);
+        }
+
+        Play("start", 0.1f);
+        Play("click on empty ground at x 4: walks", 0.5f, 4, 3);
+        Play("click again at x 5 while walking: runs", 0.1f, 5, 3);
+        Play("stops at the point", 1.2f);
+        Play("click on the book: walks to it", 2, 8.5f);
+        Play("click on the book once there", 0.1f, 8.5f);
+        Play("and again", 0.1f, 8.5f);
+        Play("2 s on: the box hides", 2.5f);
+        Play("click on the key: walks to it", 3, 12.3f);
+        Play("click on the key once there: uses it", 0.1f, 12.3f);
+        Play("2 s on", 2);
         Engine.Run(1.5f);
         Show("1.5 s on: the key is gone: " + (key.gameObject.activeSelf ? "no" : "yes"));
         Engine.Press(KeyCode.Escape);
@@ -109,18 +99,12 @@ static class Program
         manager.btn_continue();
         Engine.Run(0.1f);
         Show($"the menu's continue button: menu {(manager.menuue.activeSelf ? "shown" : "hidden")}");
-        Engine.Click(17, 3);
-        Engine.Run(3);
-        Show("walk through the checkpoint to x 17");
-        Engine.Click(22.5f, 0.5f);
-        Engine.Run(0.1f);
-        Show("click on the exit from out of range");
-        Engine.Run(2);
-        Show("the player walks into the exit");
+        Play("walk through the checkpoint to x 17", 3.2f, 17, 3);
+        Play("click on the exit from out of range", 0.1f, 22.5f);
+        Play("the player walks into the exit", 2);
         Engine.Click(22.5f, 0.5f);
         Engine.Run(0.5f);
         Show($"click on the exit from inside: fade \"{exit.dark.State}\"");
-        Engine.Run(1);
-        Show("1 s on: the next level is asked for");
+        Play("1 s on: the next level is asked for", 1);
     }
 }
