@@ -50,10 +50,13 @@ namespace UnityEngine
             click = null;
             key = null;
 
-            var fresh = Behaviours().Where(b => !b.started).ToList();
-            foreach (var b in fresh) b.started = true;
-            foreach (var b in fresh) Send(b, "Awake");
-            foreach (var b in fresh) Send(b, "Start");
+            foreach (var b in Behaviours().Where(b => !b.started).ToList())
+            {
+                if (!b.gameObject.activeSelf) continue;
+                b.started = true;
+                Send(b, "Awake");
+                Send(b, "Start");
+            }
             Touch();
             if (Input.clicked && Camera.main != null)
             {
@@ -109,6 +112,7 @@ namespace UnityEngine
 
         internal static void StartCoroutine(MonoBehaviour owner, string name)
         {
+            if (!owner.gameObject.activeSelf) return;
             var body = (IEnumerator)owner.GetType().GetMethod(name, AnyInstance).Invoke(owner, null);
             var routine = new Routine { owner = owner, name = name, body = body };
             routines.Add(routine);

@@ -15,7 +15,7 @@ namespace UnityEngine
         /// <summary>The first T on an active object.</summary>
         public static T FindObjectOfType<T>() where T : Component
         {
-            foreach (var o in Engine.Objects.ToArray())
+            foreach (var o in Engine.Objects)
             {
                 var found = o.activeSelf ? o.GetComponent<T>() : null;
                 if (found != null) return found;
