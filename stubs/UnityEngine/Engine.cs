@@ -134,10 +134,7 @@ namespace UnityEngine
 
         private static void Advance(Routine r)
         {
-            bool more;
-            try { more = r.body.MoveNext(); }
-            catch (TargetInvocationException e) { ExceptionDispatchInfo.Capture(e.InnerException).Throw(); throw; }
-            if (!more || r.ended)
+            if (!r.body.MoveNext() || r.ended)
             {
                 routines.Remove(r);
                 return;
