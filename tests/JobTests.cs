@@ -294,6 +294,26 @@ public class JobTests : Level
     }
 
     [Fact]
+    public void Job9_APlayerWhoStaysInADidZoneIsCaughtOnce()
+    {
+        var player = Player(-1.55f);
+        var catcher = Zone<DID>();
+        (catcher.Camera, catcher.Ixravia, catcher.Naser, catcher.hedayat) = (Anim("Camera"), player.GetComponent<Animator>(), Anim("Naser"), Anim("hedayat"));
+        (catcher.Image, catcher.text2, catcher.Hack1) = (Make("Image", active: false), Make("text2", active: false), Make("Hack1"));
+        (catcher.puse, catcher.screen) = (Make("puse", active: false), Make("screen", active: false));
+        Engine.Click(3, 3);
+        Engine.Run(0.1f);
+        Assert.Equal(GameState.InCutsean, Manager.VazBazi);
+        Engine.Run(2);
+        Assert.Equal((true, true), (catcher.Image.activeSelf, catcher.text2.activeSelf));
+        Engine.Run(5);
+        Assert.Equal((false, false), (catcher.Image.activeSelf, catcher.text2.activeSelf));
+        Engine.Run(2);
+        Assert.Equal((GameState.GameOver, 1f), (Manager.VazBazi, Time.timeScale));
+        Assert.Equal((true, true), (catcher.puse.activeSelf, catcher.screen.activeSelf));
+    }
+
+    [Fact]
     public void Job9_SlowDeathsAndChasesEndTheGameOnTime()
     {
         var slow = Make("Sloow", active: false).AddComponent<Sloow>();

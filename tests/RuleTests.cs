@@ -200,4 +200,19 @@ public class RuleTests : Level
         Engine.Step(0.05f);
         Assert.Equal(("Ixravia", false), (player.tag, hide.Noori.activeSelf));
     }
+
+    [Fact]
+    public void Collider3CatchesAPlayerTaggedFiveWhileItMovesInside()
+    {
+        var catcher = Zone<Collider3>();
+        (catcher.Camera, catcher.g35, catcher.peyman) = (Anim("Camera"), Make("g35"), Make("peyman", active: false));
+        var player = Player(-1.55f);
+        catcher.Ixravia = player.GetComponent<Animator>();
+        player.tag = "5";
+        Engine.Click(3, 3);
+        Engine.Run(0.1f);
+        Assert.Equal(GameState.InGame, Manager.VazBazi);
+        Engine.Step(0.05f);
+        Assert.Equal((GameState.InCutsean, "did"), (Manager.VazBazi, catcher.Ixravia.State));
+    }
 }

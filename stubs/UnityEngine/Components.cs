@@ -48,6 +48,9 @@ namespace UnityEngine
     {
         public bool isTrigger { get; set; }
         public Vector2 size { get; set; } = new Vector2(1, 1);
+        /// <summary>Where the object last stood, and the scaled clock when it came there.</summary>
+        internal Vector3? lastPosition;
+        internal double movedAt;
 
         internal bool Contains(float x, float y) =>
             System.Math.Abs(x - transform.position.x) <= size.x / 2 && System.Math.Abs(y - transform.position.y) <= size.y / 2;

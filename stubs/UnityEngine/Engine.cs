@@ -80,7 +80,7 @@ namespace UnityEngine
         /// <summary>Steps frames of the given length until the seconds have passed.</summary>
         public static void Run(float seconds, float frameSeconds = 0.05f)
         {
-            for (float t = 0; t < seconds - 1e-4f; t += frameSeconds) Step(frameSeconds);
+            for (int n = (int)System.Math.Round(seconds / frameSeconds); n > 0; n--) Step(frameSeconds);
         }
 
         /// <summary>Forgets every object, coroutine, input, pref and kept result.</summary>
@@ -149,10 +149,14 @@ namespace UnityEngine
         private static List<Collider2D> Boxes() =>
             Objects.Where(o => o.activeSelf).SelectMany(o => o.components.OfType<Collider2D>()).ToList();
 
-        /// <summary>Sends the enter, stay and exit messages of the boxes that overlap.</summary>
+        /// <summary>Sends the enter, stay and exit messages of the boxes that overlap; as in Unity, a
+        /// box whose object has not moved for 0.5 scaled seconds sleeps, and a pair that sleeps gets
+        /// no stay message.</summary>
         private static void Touch()
         {
             var boxes = Boxes();
+            foreach (var box in boxes.Where(c => !c.lastPosition.Equals(c.transform.position)))
+                (box.lastPosition, box.movedAt) = (box.transform.position, clock);
             var now = new HashSet<(Collider2D, Collider2D)>();
             for (int i = 0; i < boxes.Count; i++)
                 for (int j = i + 1; j < boxes.Count; j++)
@@ -162,7 +166,11 @@ namespace UnityEngine
             foreach (var (a, b) in now)
             {
                 bool enter = !touching.Contains((a, b));
-                if (a.isTrigger || b.isTrigger) Both(a, b, enter ? "OnTriggerEnter2D" : "OnTriggerStay2D");
+                if (a.isTrigger || b.isTrigger)
+                {
+                    if (enter) Both(a, b, "OnTriggerEnter2D");
+                    else if (Awake(a) || Awake(b)) Both(a, b, "OnTriggerStay2D");
+                }
                 else if (enter)
                 {
                     Send(a.gameObject, "OnCollisionEnter2D", new Collision2D(b.gameObject));
@@ -171,6 +179,8 @@ namespace UnityEngine
             }
             touching = now;
         }
+
+        private static bool Awake(Collider2D box) => clock - box.movedAt < 0.5 - 1e-5;
 
         private static void Both(Collider2D a, Collider2D b, string message)
         {
