@@ -288,7 +288,7 @@ public class JobTests : Level
         Assert.Equal((false, true), (catcher.g35.activeSelf, catcher.peyman.activeSelf));
         Engine.Run(0.5f);
         Assert.Equal(("did", 1f, "1"), (catcher.Ixravia.State, catcher.Ixravia.speed, catcher.Camera.State));
-        Engine.Run(6);
+        for (int i = 0; i < 60; i++) Engine.Step(i % 2 == 0 ? 0.15f : 0.05f);
         Assert.Equal((GameState.GameOver, 1f), (Manager.VazBazi, Time.timeScale));
         Assert.Equal((true, true, false), (catcher.screen.activeSelf, catcher.puse.activeSelf, catcher.peyman.activeSelf));
     }
