@@ -14,12 +14,15 @@ public class Collider3 : MonoBehaviour
     public GameObject g35;
     public GameObject puse;
     private GameManager _GameManager;
+    // Set once the catch has begun, so the player staying in the zone does not start it again.
+    private bool _caught;
 
     /// <summary>
     /// Catches the player in the zone, including while they carry the tag "5".
     /// </summary>
     public IEnumerator did()
     {
+        _caught = true;
         Ixravia.Play("did");
         // Speed 0 holds the "did" animation on its first frame for 0.5 seconds before it is
         // released.
@@ -62,13 +65,13 @@ public class Collider3 : MonoBehaviour
     }
     private void OnTriggerStay2D(Collider2D other)
     {
-        if (other.tag == "Ixravia")
+        if (other.tag == "Ixravia" && !_caught)
         {
             StartCoroutine("did");
         }
         // The "5" check means the retag done by Collider2 does not let the player escape being
         // caught here.
-        if (other.tag == "5")
+        if (other.tag == "5" && !_caught)
         {
             StartCoroutine("did");
         }

@@ -16,9 +16,12 @@ public class DID : MonoBehaviour
     public Animator Naser;
     public Animator hedayat;
     private GameManager _GameManager;
+    // Set once the catch has begun, so the player staying in the zone does not start it again.
+    private bool _caught;
 
     public IEnumerator did()
     {
+        _caught = true;
         Ixravia.Play("did");
         Ixravia.speed = 0;
         // Hedayat's speed is never set back to 1 here, so it stays frozen.
@@ -69,7 +72,7 @@ public class DID : MonoBehaviour
     }
     private void OnTriggerStay2D(Collider2D other)
     {
-        if (other.tag == "Ixravia")
+        if (other.tag == "Ixravia" && !_caught)
         {
             StartCoroutine("did");
         }

@@ -291,6 +291,10 @@ public class JobTests : Level
         for (int i = 0; i < 60; i++) Engine.Step(i % 2 == 0 ? 0.15f : 0.05f);
         Assert.Equal((GameState.GameOver, 1f), (Manager.VazBazi, Time.timeScale));
         Assert.Equal((true, true, false), (catcher.screen.activeSelf, catcher.puse.activeSelf, catcher.peyman.activeSelf));
+        // Exit, taken at once from the game-over screen, is not undone by a second catch.
+        Manager.btn_Exit();
+        Engine.Run(0.5f);
+        Assert.Equal(GameState.InCutsean, Manager.VazBazi);
     }
 
     [Fact]
@@ -311,6 +315,9 @@ public class JobTests : Level
         Engine.Run(2);
         Assert.Equal((GameState.GameOver, 1f), (Manager.VazBazi, Time.timeScale));
         Assert.Equal((true, true), (catcher.puse.activeSelf, catcher.screen.activeSelf));
+        Manager.btn_Exit();
+        Engine.Run(0.5f);
+        Assert.Equal(GameState.InCutsean, Manager.VazBazi);
     }
 
     [Fact]
