@@ -36,7 +36,7 @@ public class Staart : MonoBehaviour
         }
     }
     /// <summary>
-    /// The timings add up to 54 seconds and must match the animation lengths; the sequence ends on
+    /// The timings add up to 56 seconds and must match the animation lengths; the sequence ends on
     /// "Naserist2" with nothing reset.
     /// </summary>
     public IEnumerator Move()
